@@ -1,0 +1,15 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+/// <summary>
+/// Applies the inspector-set sorting layer name to this object's renderer once, at start.
+/// </summary>
+[Serializable]public class b : MonoBehaviour
+{
+	public string layer;
+	public virtual void Start()
+	{
+		((Renderer)((Component)this.transform).GetComponent(typeof(Renderer))).renderer.sortingLayerName = this.layer;
+	}
+}

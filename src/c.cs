@@ -1,0 +1,15 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]public class c : MonoBehaviour
+{
+	/// <summary>
+	/// Sets pause.tempo true and pause.bp false; param is not read.
+	/// </summary>
+	public virtual void Despausar(string param)
+	{
+		pause.tempo = true;
+		pause.bp = false;
+	}
+}
