@@ -12,10 +12,20 @@ public static class Cenas
 			Fase();
 	}
 
+	// The player object: the active one tagged "Player".
+	public static GameObject Jogador() => Engine.objects.Find(o => o.activeSelf && o.tag == "Player");
+
+	// Frames for that many seconds of the fixed step.
+	public static void Espera(float segundos)
+	{
+		for (int i = (int)System.Math.Round(segundos / Engine.step); i > 0; i--)
+			Engine.Frame();
+	}
+
 	// The player object and the other one each get OnTriggerEnter and OnCollisionEnter.
 	public static void Toca(string nome)
 	{
-		GameObject jogador = Engine.objects.Find(o => o.activeSelf && o.tag == "Player");
+		GameObject jogador = Jogador();
 		GameObject outro = GameObject.Find(nome);
 		if (jogador == null || outro == null)
 			return;
@@ -80,8 +90,8 @@ public static class Cenas
 		Objeto("botaoReset").AddComponent<Reset>();
 		Objeto("dispara").AddComponent<dispara>();
 		Objeto("SpawnPoint");
-		GameObject dave = Jogador(true);
-		Jogador(false);
+		GameObject dave = MontaJogador(true);
+		MontaJogador(false);
 
 		canhao checkPoint = MontaCanhao("canhao1", 5, 0, dave);
 		checkPoint.checkPoint = true;
@@ -147,7 +157,7 @@ public static class Cenas
 		return o;
 	}
 
-	static GameObject Jogador(bool prefab)
+	static GameObject MontaJogador(bool prefab)
 	{
 		GameObject dave = Objeto("dave", 0, 0, prefab);
 		dave.tag = "Player";

@@ -36,8 +36,7 @@ while ((linha = Console.ReadLine()) != null)
 			Engine.Frame();
 			break;
 		case "wait":
-			for (int i = (int)Math.Round(float.Parse(arg) / Engine.step); i > 0; i--)
-				Engine.Frame();
+			Cenas.Espera(float.Parse(arg));
 			break;
 		case "load":
 			Engine.Load(int.Parse(arg));
@@ -52,7 +51,7 @@ while ((linha = Console.ReadLine()) != null)
 
 static string Estado()
 {
-	GameObject jogador = Engine.objects.Find(o => o.activeSelf && o.tag == "Player");
+	GameObject jogador = Cenas.Jogador();
 	TextMesh contador = (TextMesh)GameObject.Find("contEstrelas")?.transform.GetComponent(typeof(TextMesh));
 	SpriteRenderer display = (SpriteRenderer)GameObject.Find("carga_extintor")?.transform.GetComponent(typeof(SpriteRenderer));
 	var ativos = Engine.objects.Where(o => o.activeSelf).GroupBy(o => o.name)

@@ -28,12 +28,6 @@ public class Jogos
 
 	static T Acha<T>(string nome) where T : Component => (T)GameObject.Find(nome).transform.GetComponent(typeof(T));
 
-	static void Espera(float segundos)
-	{
-		for (int i = (int)Math.Round(segundos / Engine.step); i > 0; i--)
-			Engine.Frame();
-	}
-
 	static void Toca(string nome)
 	{
 		Cenas.Toca(nome);
@@ -50,8 +44,6 @@ public class Jogos
 	}
 
 	static void Despausa() => GameObject.Find("c").SendMessage("Despausar", "");
-
-	static GameObject Jogador() => Engine.objects.Find(o => o.activeSelf && o.tag == "Player");
 
 	static List<GameObject> Todos(string nome) => Engine.objects.FindAll(o => o.name == nome);
 
@@ -188,7 +180,7 @@ public class Jogos
 	public void Cannon_takes_the_player_turns_and_fires_a_new_one_along_its_up()
 	{
 		Cena(1);
-		GameObject dave = Jogador();
+		GameObject dave = Cenas.Jogador();
 		Transform canhao1 = GameObject.Find("canhao1").transform;
 		Toca("canhao1");
 		Assert.DoesNotContain(dave, Engine.objects);
@@ -198,7 +190,7 @@ public class Jogos
 		Assert.NotNull(GameObject.Find("fumaca_azul(Clone)"));
 		Engine.Frame("space");
 		Assert.True(canhao1.up.x > 0);
-		GameObject bola = Jogador();
+		GameObject bola = Cenas.Jogador();
 		Assert.Equal(canhao1.up * 500, bola.rigidbody.velocity);
 		Assert.Equal(1, controle.disparos);
 		Engine.Frame();
@@ -211,7 +203,7 @@ public class Jogos
 		Cena(1);
 		Toca("canhao1");
 		Engine.Frame("space");
-		Espera(0.5f);
+		Cenas.Espera(0.5f);
 		Toca("canhao1");
 		Clica("dispara");
 		Canhao am = (Canhao)typeof(canhao).GetField("am", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Acha<canhao>("canhao1"));
@@ -229,13 +221,13 @@ public class Jogos
 		Toca("canhao2");
 		Assert.Equal(1, imagem.material.color.a);
 		Assert.Equal(inicio + 10, tempo.startTime);
-		Espera(1.1f);
+		Cenas.Espera(1.1f);
 		Assert.Equal(1, controle.disparos);
 		Assert.NotNull(GameObject.Find("bolhas(Clone)"));
-		Espera(0.5f);
+		Cenas.Espera(0.5f);
 		Toca("canhao2");
 		Assert.Equal(inicio + 10, tempo.startTime);
-		Espera(1.1f);
+		Cenas.Espera(1.1f);
 		Toca("meta");
 		Assert.NotNull(GameObject.Find("tela_fim_especial(Clone)"));
 	}
@@ -247,7 +239,7 @@ public class Jogos
 		Toca("canhao1");
 		Engine.Frame("space");
 		Engine.Frame();
-		GameObject bola = Jogador();
+		GameObject bola = Cenas.Jogador();
 		bola.transform.position = new Vector3(3, 3, 0);
 		Engine.Frame("escape");
 		Clica("botaoReset");
@@ -257,7 +249,7 @@ public class Jogos
 		Assert.Equal(2, controle.vidas);
 		Assert.Equal(GameObject.Find("SpawnPoint").transform.position, bola.transform.position);
 		Assert.Null(GameObject.Find("botaoReset"));
-		Espera(0.5f);
+		Cenas.Espera(0.5f);
 		Toca("canhao1");
 		Engine.Frame("space");
 		Engine.Frame();
@@ -297,10 +289,10 @@ public class Jogos
 	public void Clock_counts_from_the_first_frame_the_game_runs()
 	{
 		Cena(1, () => pause.bp = true);
-		Espera(5);
+		Cenas.Espera(5);
 		Assert.False(tempo.contaTempo);
 		Despausa();
-		Espera(62.5f);
+		Cenas.Espera(62.5f);
 		Assert.Equal(1, tempo.minutos);
 		Assert.Equal(2, tempo.segundos);
 	}
@@ -321,13 +313,13 @@ public class Jogos
 		Cena(1);
 		Toca("botao");
 		Assert.Null(GameObject.Find("bloqueio"));
-		Espera(3.7f);
+		Cenas.Espera(3.7f);
 		Assert.NotNull(GameObject.Find("bloqueio"));
 
 		Cena(1);
 		Acha<botao>("botao").temporizado = false;
 		Toca("botao");
-		Espera(4);
+		Cenas.Espera(4);
 		Assert.Null(GameObject.Find("bloqueio"));
 		Toca("botao");
 		Assert.NotNull(GameObject.Find("bloqueio"));
@@ -338,11 +330,11 @@ public class Jogos
 	{
 		Cena(1);
 		GameObject primeiro = GameObject.Find("laser(Clone)");
-		Espera(2);
+		Cenas.Espera(2);
 		Assert.Single(Todos("laser(Clone)"));
-		Espera(2.2f);
+		Cenas.Espera(2.2f);
 		Assert.Equal(2, Todos("laser(Clone)").Count);
-		Espera(1);
+		Cenas.Espera(1);
 		Assert.DoesNotContain(primeiro, Engine.objects);
 	}
 
@@ -368,9 +360,9 @@ public class Jogos
 	{
 		Cena(1);
 		GameObject objeto = GameObject.Find("autodestruir");
-		Espera(2.9f);
+		Cenas.Espera(2.9f);
 		Assert.Contains(objeto, Engine.objects);
-		Espera(0.2f);
+		Cenas.Espera(0.2f);
 		Assert.DoesNotContain(objeto, Engine.objects);
 	}
 
