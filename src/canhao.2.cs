@@ -160,7 +160,7 @@ using UnityEngine;
 							((Component)this).audio.PlayOneShot(this.somDisparo);
 						}
 						this.StartCoroutine(Disparo());
-						this.bola = ((GameObject)UnityEngine.Object.Instantiate(this.dave, this.boca.transform.position, new Quaternion(-90, 90, 0, 0)));
+						this.bola = ((GameObject)UnityEngine.Object.Instantiate(this.dave, this.boca.transform.position, Quaternion.Euler(-90, 90, 0)));
 						this.bola.rigidbody.AddForce(this.boca.transform.up * this.forcaDisparo);
 						daveScript.ligaTempo = true;
 						daveScript.startTime = Time.time;
@@ -183,12 +183,13 @@ using UnityEngine;
 		}
 	}
 	/// <summary>
-	/// Fuse: sets disparar tempoPavil seconds after entry, unless intervalo is set at that moment.
+	/// Fuse: sets disparar tempoPavil seconds after entry, unless the cannon has fired since (rodar
+	/// cleared) or intervalo is set at that moment.
 	/// </summary>
 	public virtual IEnumerator Pavil()
 	{
 		yield return new WaitForSeconds(this.tempoPavil);
-		if (this.pavil && !this.intervalo)
+		if (this.pavil && this.am.rodar && !this.intervalo)
 		{
 			this.am.disparar = true;
 		}

@@ -67,7 +67,7 @@ namespace UnityEngine
 		}
 
 		// Degrees about z, then x, then y, as Unity turns.
-		internal static Quaternion Euler(float x, float y, float z) => Axis(0, 1, 0, y).Times(Axis(1, 0, 0, x)).Times(Axis(0, 0, 1, z));
+		public static Quaternion Euler(float x, float y, float z) => Axis(0, 1, 0, y).Times(Axis(1, 0, 0, x)).Times(Axis(0, 0, 1, z));
 
 		static Quaternion Axis(float ax, float ay, float az, float degrees)
 		{

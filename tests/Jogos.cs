@@ -227,7 +227,11 @@ public class Jogos
 		Cenas.Espera(0.5f);
 		Toca("canhao2");
 		Assert.Equal(inicio + 10, tempo.startTime);
+		// Fired by hand before its fuse: the fuse then fires nothing.
+		Engine.Frame("space");
 		Cenas.Espera(1.1f);
+		Assert.Equal(2, controle.disparos);
+		Assert.Single(Todos("dave(Clone)"));
 		Toca("meta");
 		Assert.NotNull(GameObject.Find("tela_fim_especial(Clone)"));
 	}
