@@ -9,7 +9,7 @@ using UnityEngine;
 /// </summary>
 [Serializable]public class canhao : MonoBehaviour
 {
-	Canhao am;
+	Canhao estado;
 	GameObject bola;
 	Animator animator;
 	GameObject spawnPoint;
@@ -37,7 +37,7 @@ using UnityEngine;
 	public AudioClip somEspecial;
 	public canhao()
 	{
-		this.am = new Canhao();
+		this.estado = new Canhao();
 		this.gira = true;
 	}
 	public virtual void Start()
@@ -48,7 +48,7 @@ using UnityEngine;
 		// restores full opacity.
 		if (this.invisivel)
 		{
-			this.am.bonus = true;
+			this.estado.bonus = true;
 			float a=0.01f;
 			Color color1=((Component)this.canhaoImg1).renderer.material.color;
 			color1.a = a;
@@ -80,7 +80,7 @@ using UnityEngine;
 			// The incoming Player is destroyed, and each shot instantiates a fresh one from the
 			// dave prefab.
 			UnityEngine.Object.Destroy(((Component)colisao).gameObject);
-			this.am.rodar = true;
+			this.estado.rodar = true;
 			SmoothFollow2D.target = ((Component)this).transform;
 			controle.botaoReset.SetActive(false);
 			if (this.recarga_extintor)
@@ -98,12 +98,12 @@ using UnityEngine;
 			daveScript.ligaTempo = false;
 			// The bonus is used once: it adds 10 to tempo.startTime, shows a marker for 0.6 s and
 			// sets daveEspecial.
-			if (this.am.bonus)
+			if (this.estado.bonus)
 			{
 				tempo.startTime += 10;
 				bonus_atual = ((GameObject)UnityEngine.Object.Instantiate(this.bonusTempo, ((Component)this).transform.position, new Quaternion(0, 0, 0, 0)));
 				UnityEngine.Object.Destroy(bonus_atual, 0.6f);
-				this.am.bonus = false;
+				this.estado.bonus = false;
 				controle.daveEspecial = true;
 			}
 			if (this.pavil)
@@ -120,7 +120,7 @@ using UnityEngine;
 			// shots.
 			if (!this.intervalo)
 			{
-				if (this.am.rodar)
+				if (this.estado.rodar)
 				{
 					if (this.gira)
 					{
@@ -128,25 +128,25 @@ using UnityEngine;
 					}
 					if (Input.GetKeyDown("space"))
 					{
-						this.am.clique = true;
+						this.estado.clique = true;
 					}
 					else if (dispara.bf && !this.intervalo)
 					{
-						this.am.clique = true;
+						this.estado.clique = true;
 					}
 				}
-				if (this.am.clique)
+				if (this.estado.clique)
 				{
-					// Shots from a checkpoint cannon are not counted in am.disparos, but
+					// Shots from a checkpoint cannon are not counted in estado.disparos, but
 					// controle.disparos counts every shot.
 					if (!this.checkPoint)
 					{
-						this.am.disparos = this.am.disparos + 1;
+						this.estado.disparos = this.estado.disparos + 1;
 					}
-					this.am.disparar = true;
-					this.am.clique = false;
+					this.estado.disparar = true;
+					this.estado.clique = false;
 				}
-				if (this.am.disparar)
+				if (this.estado.disparar)
 				{
 					if (!this.intervalo)
 					{
@@ -164,9 +164,9 @@ using UnityEngine;
 						this.bola.rigidbody.AddForce(this.boca.transform.up * this.forcaDisparo);
 						daveScript.ligaTempo = true;
 						daveScript.startTime = Time.time;
-						this.am.disparar = false;
+						this.estado.disparar = false;
 						// Clearing rodar stops rotation and input until the Player enters again.
-						this.am.rodar = false;
+						this.estado.rodar = false;
 						if (this.checkPoint)
 						{
 							this.checkPoint = false;
@@ -189,9 +189,9 @@ using UnityEngine;
 	public virtual IEnumerator Pavil()
 	{
 		yield return new WaitForSeconds(this.tempoPavil);
-		if (this.pavil && this.am.rodar && !this.intervalo)
+		if (this.pavil && this.estado.rodar && !this.intervalo)
 		{
-			this.am.disparar = true;
+			this.estado.disparar = true;
 		}
 	}
 	/// <summary>
@@ -201,7 +201,7 @@ using UnityEngine;
 	{
 		this.animator.SetBool("Disparo", true);
 		this.intervalo = true;
-		this.am.clique = false;
+		this.estado.clique = false;
 		yield return new WaitForSeconds(0.2f);
 		this.animator.SetBool("Disparo", false);
 		yield return new WaitForSeconds(0.2f);

@@ -206,9 +206,9 @@ public class Jogos
 		Cenas.Espera(0.5f);
 		Toca("canhao1");
 		Clica("dispara");
-		Canhao am = (Canhao)typeof(canhao).GetField("am", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Acha<canhao>("canhao1"));
+		Canhao estado = (Canhao)typeof(canhao).GetField("estado", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Acha<canhao>("canhao1"));
 		Assert.Equal(2, controle.disparos);
-		Assert.Equal(1, am.disparos);
+		Assert.Equal(1, estado.disparos);
 	}
 
 	[Fact]
