@@ -16,7 +16,7 @@ using UnityEngine;
 	}
 	public virtual void Start()
 	{
-		this.anim = ((Animator)((Component)this.transform).GetComponent(typeof(Animator)));
+		this.anim = ((Animator)this.transform.GetComponent(typeof(Animator)));
 	}
 	/// <summary>
 	/// habilita lets only one firing cycle run at a time; Update starts the next one once the

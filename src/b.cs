@@ -10,6 +10,6 @@ using UnityEngine;
 	public string layer;
 	public virtual void Start()
 	{
-		((Renderer)((Component)this.transform).GetComponent(typeof(Renderer))).renderer.sortingLayerName = this.layer;
+		((Renderer)this.transform.GetComponent(typeof(Renderer))).sortingLayerName = this.layer;
 	}
 }

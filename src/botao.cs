@@ -29,7 +29,7 @@ using UnityEngine;
 	}
 	public virtual void OnCollisionEnter(Collision colisao)
 	{
-		if (((Component)colisao.collider).tag == "Player")
+		if (colisao.collider.tag == "Player")
 		{
 			((Component)this).audio.PlayOneShot(this.som);
 			this.ligado = !this.ligado;

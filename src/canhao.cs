@@ -43,43 +43,43 @@ using UnityEngine;
 	public virtual void Start()
 	{
 		this.spawnPoint = GameObject.Find("SpawnPoint");
-		this.animator = ((Animator)((Component)this.transform).GetComponent("Animator"));
+		this.animator = ((Animator)this.transform.GetComponent("Animator"));
 		// An invisible cannon starts almost transparent and carries a one-time bonus. Entering it
 		// restores full opacity.
 		if (this.invisivel)
 		{
 			this.estado.bonus = true;
 			float a=0.01f;
-			Color color1=((Component)this.canhaoImg1).renderer.material.color;
+			Color color1=this.canhaoImg1.renderer.material.color;
 			color1.a = a;
-			((Component)this.canhaoImg1).renderer.material.color = color1;
-			Color color2=((Component)this.canhaoImg2).renderer.material.color;
+			this.canhaoImg1.renderer.material.color = color1;
+			Color color2=this.canhaoImg2.renderer.material.color;
 			color2.a = a;
-			((Component)this.canhaoImg2).renderer.material.color = color2;
-			Color color3=((Component)this.canhaoImg3).renderer.material.color;
+			this.canhaoImg2.renderer.material.color = color2;
+			Color color3=this.canhaoImg3.renderer.material.color;
 			color3.a = a;
-			((Component)this.canhaoImg3).renderer.material.color = color3;
+			this.canhaoImg3.renderer.material.color = color3;
 		}
 	}
 	public virtual void OnTriggerEnter(Collider colisao)
 	{
-		if (((Component)colisao).tag == "Player")
+		if (colisao.tag == "Player")
 		{
 			controle.anula_extintor = true;
 			GameObject bonus_atual=null;
-			Color color1=((Component)this.canhaoImg1).renderer.material.color;
+			Color color1=this.canhaoImg1.renderer.material.color;
 			color1.a = 1;
-			((Component)this.canhaoImg1).renderer.material.color = color1;
-			Color color2=((Component)this.canhaoImg2).renderer.material.color;
+			this.canhaoImg1.renderer.material.color = color1;
+			Color color2=this.canhaoImg2.renderer.material.color;
 			color2.a = 1;
-			((Component)this.canhaoImg2).renderer.material.color = color2;
-			Color color3=((Component)this.canhaoImg3).renderer.material.color;
+			this.canhaoImg2.renderer.material.color = color2;
+			Color color3=this.canhaoImg3.renderer.material.color;
 			color3.a = 1;
-			((Component)this.canhaoImg3).renderer.material.color = color3;
+			this.canhaoImg3.renderer.material.color = color3;
 			((Component)this).audio.PlayOneShot(this.somEntrada);
 			// The incoming Player is destroyed, and each shot instantiates a fresh one from the
 			// dave prefab.
-			UnityEngine.Object.Destroy(((Component)colisao).gameObject);
+			UnityEngine.Object.Destroy(colisao.gameObject);
 			this.estado.rodar = true;
 			SmoothFollow2D.target = ((Component)this).transform;
 			controle.botaoReset.SetActive(false);

@@ -15,7 +15,7 @@ using UnityEngine;
 	}
 	public virtual void Start()
 	{
-		this.display_carga = ((SpriteRenderer)((Component)this.transform).GetComponent(typeof(SpriteRenderer)));
+		this.display_carga = ((SpriteRenderer)this.transform.GetComponent(typeof(SpriteRenderer)));
 	}
 	public virtual void Update()
 	{

@@ -15,7 +15,7 @@ using UnityEngine;
 	}
 	public virtual void Start()
 	{
-		this.texto = ((TextMesh)((Component)this.transform).GetComponent(typeof(TextMesh)));
+		this.texto = ((TextMesh)this.transform.GetComponent(typeof(TextMesh)));
 		this.contador.total = 0;
 		this.contador.fase = this.primeira_fase;
 		// Sums stars for levels from primeira_fase up to, but not including, ultima_fase. Each

@@ -68,7 +68,6 @@ using UnityEngine;
 	}
 	public virtual void Update()
 	{
-		bool flag=true;
 		controle.largura = Screen.width;
 		controle.altura = Screen.height;
 		// The first Escape sets pause.bp, and a second press while it is set loads scene 0.
@@ -78,7 +77,7 @@ using UnityEngine;
 			{
 				pause.bp = true;
 			}
-			else if (pause.bp == flag)
+			else if (pause.bp)
 			{
 				Application.LoadLevel(0);
 			}
@@ -141,13 +140,13 @@ using UnityEngine;
 			controle.fim = false;
 			if (controle.fim_especial)
 			{
-				tela = ((GameObject)UnityEngine.Object.Instantiate(this.tela_fim_especial, ((Component)Camera.main).transform.position + new Vector3(0, 0, 5), new Quaternion(0, 0, 0, 0)));
+				tela = ((GameObject)UnityEngine.Object.Instantiate(this.tela_fim_especial, Camera.main.transform.position + new Vector3(0, 0, 5), new Quaternion(0, 0, 0, 0)));
 				tela.transform.parent = ((Component)this).transform;
 				controle.fim_especial = false;
 			}
 			else
 			{
-				UnityEngine.Object.Instantiate(this.telaFinal, ((Component)Camera.main).transform.position + new Vector3(0, -3, 5), new Quaternion(0, 0, 0, 0));
+				UnityEngine.Object.Instantiate(this.telaFinal, Camera.main.transform.position + new Vector3(0, -3, 5), new Quaternion(0, 0, 0, 0));
 			}
 			// Unlocks the next scene index when this scene is the furthest reached.
 			if (PlayerPrefs.GetInt("fases") <= Application.loadedLevel)

@@ -36,7 +36,7 @@ using UnityEngine;
 		try
 		{
 			client = new System.Net.WebClient();
-			stream = (System.IO.Stream)(client.OpenRead("http://www.google.com"));
+			stream = client.OpenRead("http://www.google.com");
 			return true;
 		}
 		catch (Exception)

@@ -39,7 +39,7 @@ using UnityEngine;
 	}
 	public virtual void OnTriggerEnter(Collider colisao)
 	{
-		if (((Component)colisao).tag == "Finish")
+		if (colisao.tag == "Finish")
 		{
 			controle.fim_especial = controle.daveEspecial;
 			controle.fim = true;
