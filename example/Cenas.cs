@@ -146,7 +146,7 @@ public static class Cenas
 		display.AddComponent<SpriteRenderer>();
 		carga_extintor carga = display.AddComponent<carga_extintor>();
 		carga.cargas_extintor = new Sprite[10];
-		for (int i = 0; i < 10; i++)
+		for (int i = 0; i < carga.cargas_extintor.Length; i++)
 			carga.cargas_extintor[i] = new Sprite { name = "carga" + (i + 1) };
 	}
 

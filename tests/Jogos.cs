@@ -7,7 +7,7 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// Each job through the example's scenes, driven as the engine and the player would.
+// Each part of the game through the example's scenes, driven as the engine and the player would.
 public class Jogos
 {
 	// A new player's machine (free edition unless antes says otherwise), then scene n's first frame.
