@@ -62,13 +62,13 @@ public static class Cenas
 
 	static void Fase()
 	{
-		GameObject c = Objeto("controle");
-		c.AddComponent<AudioSource>();
-		controle ctl = c.AddComponent<controle>();
-		c.AddComponent<pause>();
-		c.AddComponent<save>();
-		c.AddComponent<tempo>();
-		c.AddComponent<extintor>();
+		GameObject central = Objeto("controle");
+		central.AddComponent<AudioSource>();
+		controle ctl = central.AddComponent<controle>();
+		central.AddComponent<pause>();
+		central.AddComponent<save>();
+		central.AddComponent<tempo>();
+		central.AddComponent<extintor>();
 		ctl.recordTempo = new[] { 1, 30 };
 		ctl.recordDisparos = 3;
 		ctl.telaFinal = Objeto("telaFinal", 0, 0, true);
@@ -105,10 +105,10 @@ public static class Cenas
 		meta.tag = "Finish";
 		meta.AddComponent<Collider>();
 
-		GameObject b = Objeto("botao", 8, -2);
-		b.AddComponent<AudioSource>();
-		b.AddComponent<Collider>();
-		botao interruptor = b.AddComponent<botao>();
+		GameObject chave = Objeto("botao", 8, -2);
+		chave.AddComponent<AudioSource>();
+		chave.AddComponent<Collider>();
+		botao interruptor = chave.AddComponent<botao>();
 		interruptor.bloqueio = Objeto("bloqueio", 9, -2);
 		interruptor.temporizado = true;
 		interruptor.tempo = 3;
