@@ -56,7 +56,7 @@ static string Estado()
 	SpriteRenderer display = (SpriteRenderer)GameObject.Find("carga_extintor")?.transform.GetComponent(typeof(SpriteRenderer));
 	var ativos = Engine.objects.Where(o => o.activeSelf).GroupBy(o => o.name)
 		.Select(g => g.Count() > 1 ? g.Key + " x" + g.Count() : g.Key);
-	return $"scene {Application.loadedLevel} | lives {controle.vidas} | tempo {pause.tempo} bp {pause.bp}"
+	return $"scene {Application.loadedLevel} | lives {controle.vidas} | tempo {pause.tempo} pausado {pause.pausado}"
 		+ $" | shots {controle.disparos} | clock {tempo.minutos}:{tempo.segundos:00} | fases {PlayerPrefs.GetInt("fases")}"
 		+ $" | code {PlayerPrefs.GetInt(Application.loadedLevel.ToString("D3"))} | stars {totalEstrelas.total}"
 		+ $" | counter {contador?.text} | extinguisher {display?.sprite?.name}"

@@ -13,7 +13,7 @@ using UnityEngine;
 		((Component)this).audio.PlayOneShot(this.somVaias);
 	}
 	/// <summary>
-	/// Adds three lives, then sets pause.bp and clears pause.tempo. Off Android it also calls the
+	/// Adds three lives, then sets pause.pausado and clears pause.tempo. Off Android it also calls the
 	/// page functions ShowBanner and SayHello.
 	/// </summary>
 	public virtual void OnMouseDown()
@@ -31,7 +31,7 @@ using UnityEngine;
 			Application.ExternalCall("ShowBanner", new object[0]);
 			Application.ExternalCall("SayHello", new object[]{"Anuncio em breve..."});
 		}
-		pause.bp = true;
+		pause.pausado = true;
 		pause.tempo = false;
 	}
 	/// <summary>

@@ -5,11 +5,11 @@ using UnityEngine;
 [Serializable]public class c : MonoBehaviour
 {
 	/// <summary>
-	/// Sets pause.tempo true and pause.bp false; param is not read.
+	/// Sets pause.tempo true and pause.pausado false; param is not read.
 	/// </summary>
 	public virtual void Despausar(string param)
 	{
 		pause.tempo = true;
-		pause.bp = false;
+		pause.pausado = false;
 	}
 }

@@ -130,7 +130,7 @@ using UnityEngine;
 					{
 						this.estado.clique = true;
 					}
-					else if (dispara.bf && !this.intervalo)
+					else if (dispara.pressionado && !this.intervalo)
 					{
 						this.estado.clique = true;
 					}

@@ -70,14 +70,14 @@ using UnityEngine;
 	{
 		controle.largura = Screen.width;
 		controle.altura = Screen.height;
-		// The first Escape sets pause.bp, and a second press while it is set loads scene 0.
+		// The first Escape sets pause.pausado, and a second press while it is set loads scene 0.
 		if (Input.GetKeyDown(KeyCode.Escape))
 		{
-			if (!pause.bp)
+			if (!pause.pausado)
 			{
-				pause.bp = true;
+				pause.pausado = true;
 			}
-			else if (pause.bp)
+			else if (pause.pausado)
 			{
 				Application.LoadLevel(0);
 			}

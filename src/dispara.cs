@@ -3,24 +3,24 @@ using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
-/// The on-screen fire button: bf is set while it is held.
+/// The on-screen fire button: pressionado is set while it is held.
 /// </summary>
 [Serializable]public class dispara : MonoBehaviour
 {
 	static dispara()
 	{
-		dispara.bf = false;
+		dispara.pressionado = false;
 	}
-	[NonSerialized]public static bool bf;
+	[NonSerialized]public static bool pressionado;
 	public dispara()
 	{
 	}
 	public virtual void OnMouseDown()
 	{
-		dispara.bf = true;
+		dispara.pressionado = true;
 	}
 	public virtual void OnMouseUp()
 	{
-		dispara.bf = false;
+		dispara.pressionado = false;
 	}
 }

@@ -7,20 +7,20 @@ using UnityEngine;
 	static pause()
 	{
 		pause.tempo = false;
-		pause.bp = false;
+		pause.pausado = false;
 	}
 	[NonSerialized]public static bool tempo;
-	[NonSerialized]public static bool bp;
+	[NonSerialized]public static bool pausado;
 	public pause()
 	{
 	}
 	/// <summary>
-	/// While bp is set the game stays stopped; otherwise it runs while time runs, so stopped time
+	/// While pausado is set the game stays stopped; otherwise it runs while time runs, so stopped time
 	/// (the free edition's ad screen) keeps it stopped too.
 	/// </summary>
 	public virtual void Update()
 	{
-		if (pause.bp)
+		if (pause.pausado)
 		{
 			pause.tempo = false;
 		}

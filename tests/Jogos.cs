@@ -16,7 +16,7 @@ public class Jogos
 		PlayerPrefs.DeleteAll();
 		PlayerPrefs.SetInt("free", 1);
 		Time.timeScale = 1;
-		pause.bp = false;
+		pause.pausado = false;
 		controle.disparos = 0;
 		Reset.reset = false;
 		daveScript.ligaTempo = false;
@@ -292,7 +292,7 @@ public class Jogos
 	[Fact]
 	public void Clock_counts_from_the_first_frame_the_game_runs()
 	{
-		Cena(1, () => pause.bp = true);
+		Cena(1, () => pause.pausado = true);
 		Cenas.Espera(5);
 		Assert.False(tempo.contaTempo);
 		Despausa();
