@@ -77,7 +77,7 @@ using UnityEngine;
 			{
 				pause.pausado = true;
 			}
-			else if (pause.pausado)
+			else
 			{
 				Application.LoadLevel(0);
 			}
